@@ -4,7 +4,7 @@ namespace GetWallpaper
 {
     class Program
     {
-        [System.Runtime.InteropServices.DllImportAttribute("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+        [System.Runtime.InteropServices.DllImportAttribute("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
         private static extern int SystemParametersInfo(UInt32 action, UInt32 uParam, String vParam, UInt32 winIni);
         private static readonly UInt32 SPI_GETDESKWALLPAPER = 0x0073;
         private static readonly int MAX_PATH = 260;
