@@ -6,9 +6,9 @@
 int SystemParametersInfo(unsigned action, unsigned uParam, unsigned short *vParam, unsigned winIni)
 {
     char *in = getenv("WALLPAPER"), *out = (char *)vParam;
-    size_t inLeft = in ? strlen(in) : 0, outLeft = (uParam - 1) * 2;
     if (action != 0x0073 || !in)
         return 0;
+    size_t inLeft = strlen(in), outLeft = (uParam - 1) * 2;
     iconv_t cd = iconv_open("UTF-16LE", "UTF-8");
     iconv(cd, &in, &inLeft, &out, &outLeft);
     iconv_close(cd);
