@@ -1,10 +1,11 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace GetWallpaper
 {
     class Program
     {
-        [System.Runtime.InteropServices.DllImportAttribute("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
         private static extern int SystemParametersInfo(UInt32 action, UInt32 uParam, String vParam, UInt32 winIni);
         private static readonly UInt32 SPI_GETDESKWALLPAPER = 0x0073;
         private static readonly int MAX_PATH = 260;
