@@ -18,7 +18,8 @@ namespace GetWallpaper
             String wallpaper = new string('\0', MAX_PATH);
             // The return value is ignored; if the call fails, the buffer stays all nulls and
             // Substring yields an empty string.
-            SystemParametersInfo(SPI_GETDESKWALLPAPER, (UInt32)wallpaper.Length, wallpaper, 0); wallpaper = wallpaper.Substring(0, wallpaper.IndexOf('\0'));
+            SystemParametersInfo(SPI_GETDESKWALLPAPER, (UInt32)wallpaper.Length, wallpaper, 0);
+            wallpaper = wallpaper.Substring(0, wallpaper.IndexOf('\0'));
 
             return wallpaper;
         }
